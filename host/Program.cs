@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Zalvotia.Ics.Stretch;
+using Zalvotia.Ics.Stretch.Records.Dtos;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.ReplaceConfiguration(builder.Configuration);
+var abpApplication = await builder.Services.AddApplicationAsync<StretchHttpApiHostModule>();
+var app = builder.Build();
+await abpApplication.InitializeAsync(app.Services);
+
+const string upload = "/api/app/stretch-data-upload";
+app.MapPost(upload, (IStretchDataUploadAppService service, CreateUpdateStretchRecordDto input, bool? isReplace) =>
+    isReplace == null ? service.CreateAsync(input) : service.CreateAsync(input, isReplace.Value));
+app.MapPost(upload + "/detail", (IStretchDataUploadAppService service, CreateStretchDetailDto input) =>
+    service.CreateAsync(input));
+app.MapPost(upload + "/temporary-detail", (IStretchDataUploadAppService service, StretchTemporaryDetailDto input) =>
+    service.CreateAsync(input));
+app.MapPost(upload + "/update-or-create-list", (IStretchDataUploadAppService service, List<CreateStretchDetailDto> input) =>
+    service.UpdateOrCreateListAsync(input));
+
+await app.RunAsync();
