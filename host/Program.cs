@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.AspNetCore.Http;
 using Zalvotia.Ics.Stretch;
+using Zalvotia.Ics.Stretch.Imports;
 using Zalvotia.Ics.Stretch.Records.Dtos;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -19,5 +21,13 @@ app.MapPost(upload + "/temporary-detail", (IStretchDataUploadAppService service,
     service.CreateAsync(input));
 app.MapPost(upload + "/update-or-create-list", (IStretchDataUploadAppService service, List<CreateStretchDetailDto> input) =>
     service.UpdateOrCreateListAsync(input));
+app.MapPost("/api/app/stretch-default-import",
+    async (IStretchDefaultImportAppService service, IFormFile file, string deviceNo, bool isXlsx, bool? isReplace) =>
+    {
+        using var stream = file.OpenReadStream();
+        return isReplace == null
+            ? await service.ImportAsync(deviceNo, stream, isXlsx)
+            : await service.ImportAsync(deviceNo, stream, isXlsx, isReplace.Value);
+    }).DisableAntiforgery();
 
 await app.RunAsync();
