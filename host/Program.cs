@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Zalvotia.Ics.Stretch;
 using Zalvotia.Ics.Stretch.Imports;
 using Zalvotia.Ics.Stretch.Records.Dtos;
