@@ -11,23 +11,28 @@ public class RowHelperTests
     private readonly IRow _row = new XSSFWorkbook().CreateSheet().CreateRow(0);
 
     [Fact]
-    public void GetString_gives_empty_number_text_or_type_name()
+    public void GetString_gives_empty_or_the_number_boolean_or_formula_result_as_text()
     {
         _row.CreateCell(1).SetCellValue(42);
         _row.CreateCell(2).SetCellValue(true);
+        _row.CreateCell(3).SetCellFormula("10+2");
+        XSSFFormulaEvaluator.EvaluateAllFormulaCells(_row.Sheet.Workbook);
 
         Assert.Equal("", _row.GetString(0));
         Assert.Equal("42", _row.GetString(1));
-        Assert.Equal("Boolean", _row.GetString(2));
+        Assert.Equal("True", _row.GetString(2));
+        Assert.Equal("12", _row.GetString(3));
     }
 
     [Fact]
-    public void GetNumeric_gives_zero_for_missing_and_text_cells()
+    public void GetNumeric_parses_a_number_stored_as_text_and_gives_zero_for_others()
     {
-        _row.CreateCell(1).SetCellValue("12");
+        _row.CreateCell(1).SetCellValue("12.5");
+        _row.CreateCell(2).SetCellValue("N1");
 
         Assert.Equal(0, _row.GetNumeric(0));
-        Assert.Equal(0, _row.GetNumeric(1));
+        Assert.Equal(12.5, _row.GetNumeric(1));
+        Assert.Equal(0, _row.GetNumeric(2));
     }
 
     [Fact]

@@ -3,6 +3,7 @@ using Zalvotia.Ics.Stretch.Enums;
 using NPOI.SS.UserModel;
 
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace Zalvotia.Ics.Stretch.Imports;
@@ -13,8 +14,9 @@ namespace Zalvotia.Ics.Stretch.Imports;
 public static class IRowHelper
 {
     /// <summary>
-    /// Returns "" for a missing cell, the number's default ToString text for numeric cells, and on
-    /// a read failure the cell type name itself (e.g. "Formula"), not an empty string.
+    /// Returns "" for a missing cell, the default ToString text of a numeric or boolean value (a
+    /// formula's cached result included), and on a read failure the cell type name itself (e.g.
+    /// "Error"), not an empty string.
     /// </summary>
     public static string GetString(this IRow row, int col)
     {
@@ -23,26 +25,29 @@ public static class IRowHelper
             return "";
         try
         {
-            if (cell.CellType == CellType.Numeric)
+            var type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            if (type == CellType.Numeric)
             {
                 var value = cell.NumericCellValue;
                 // Formatting follows the current culture, so 1.5 may come back as "1,5" on some
                 // servers.
                 return value.ToString();
             }
+            if (type == CellType.Boolean)
+                return cell.BooleanCellValue.ToString();
             return cell.StringCellValue;
         }
         catch
         {
-            // The type name is returned as cell text, so callers see a word like "Boolean" where
-            // they expected data.
+            // Only error values get here; the type name is returned as cell text, so callers see
+            // "Error" (or "Formula" for a formula's error result) where they expected data.
             return cell.CellType.ToString();
         }
     }
 
     /// <summary>
-    /// Missing or non-numeric cells read as 0, so a blank reading is indistinguishable from a real
-    /// zero load or elongation.
+    /// A number stored as text is parsed; missing or non-numeric cells read as 0, so a blank reading
+    /// is indistinguishable from a real zero load or elongation.
     /// </summary>
     public static double GetNumeric(this IRow row, int col)
     {
@@ -55,7 +60,8 @@ public static class IRowHelper
         }
         catch
         {
-            return 0;
+            return double.TryParse(row.GetString(col), NumberStyles.Float, CultureInfo.InvariantCulture, out var value)
+                ? value : 0;
         }
     }
 
