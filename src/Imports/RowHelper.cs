@@ -11,7 +11,7 @@ namespace Zalvotia.Ics.Stretch.Imports;
 /// Null-tolerant readers for NPOI rows; each returns a fallback value instead of throwing, so
 /// callers cannot tell an empty cell from a bad one.
 /// </summary>
-public static class IRowHelper
+public static class RowHelper
 {
     /// <summary>
     /// Returns "" for a missing cell, the default ToString text of a numeric or boolean value (a
