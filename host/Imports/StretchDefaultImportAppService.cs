@@ -69,7 +69,7 @@ public class StretchDefaultImportAppService : IStretchDefaultImportAppService
         RecordTime = row.GetDateTime(2),
         TensionControl = row.GetNumeric(3),
         Hole = row.GetString(4),
-        StretchMode = (StretchRecordMode)(int)row.GetNumeric(5),
+        StretchMode = (StretchRecordMode)row.GetNumeric(5),
         ActualElongation = row.GetNumeric(6),
         ActualLoad = row.GetNumeric(7),
         TheoryLoad = row.GetNumeric(8),

@@ -28,10 +28,9 @@ public static class RowHelper
             var type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
             if (type == CellType.Numeric)
             {
-                var value = cell.NumericCellValue;
                 // Formatting follows the current culture, so 1.5 may come back as "1,5" on some
                 // servers.
-                return value.ToString();
+                return cell.NumericCellValue.ToString();
             }
             if (type == CellType.Boolean)
                 return cell.BooleanCellValue.ToString();
